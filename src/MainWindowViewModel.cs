@@ -25,7 +25,6 @@ namespace WpfApp2
                     // after each add.
                     RaisePropertyChanged(nameof(FilledPerson));
                 }
-                return;
             }
         }
 

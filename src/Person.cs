@@ -35,7 +35,6 @@ namespace WpfApp2
                     _name = value;
                     RaisePropertyChanged(nameof(Name));
                 }
-                return;
             }
         }
 
@@ -50,7 +49,6 @@ namespace WpfApp2
                     _isStudent = value;
                     RaisePropertyChanged(nameof(IsStudent));
                 }
-                return;
             }
         }
 
